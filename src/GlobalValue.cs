@@ -1,0 +1,4 @@
+public static class GlobalValue
+{
+    public static bool isSound = true;
+}
