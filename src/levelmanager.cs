@@ -32,7 +32,7 @@ public class levelmanager : MonoBehaviour
 
     void Update()
     {
-		if (Input.GetKey(KeyCode.Escape))
+		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			gameback();
 		}

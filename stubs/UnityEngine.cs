@@ -38,7 +38,7 @@ namespace UnityEngine
 	public class AudioClip { public float length; }
 	public class AudioSource { public float volume; public AudioClip clip; public bool isPlaying; public void Play() => isPlaying = true; }
 	public enum KeyCode { None, Escape }
-	public static class Input { public static KeyCode held; public static bool GetKey(KeyCode key) => held == key; }
+	public static class Input { public static KeyCode held; public static bool GetKeyDown(KeyCode key) { bool down = held == key; held = KeyCode.None; return down; } }
 	public static class Mathf { public static float Clamp01(float v) => Math.Clamp(v, 0, 1); public static float Floor(float v) => MathF.Floor(v); }
 	public static class Time { public static float timeScale = 1; }
 	public static class Debug { public static void Log(object message) => Console.WriteLine(message); }

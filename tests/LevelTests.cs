@@ -34,8 +34,8 @@ public class LevelTests
 	public void EscapePlaysSoundShowsAdAndLoadsMenu()
 	{
 		Application.loadedLevel = 2;
-		AdsCotroller.shown = 0;
 		Input.held = KeyCode.Escape;
+		level.SendMessage("Update");
 		level.SendMessage("Update");
 		Assert.IsTrue(level.source.isPlaying);
 		Assert.AreEqual(1, AdsCotroller.shown);
@@ -47,8 +47,6 @@ public class LevelTests
 	{
 		var clear = new missionlclear();
 		var failed = new GameObject("Missonfaild");
-		missionlclear.isgamecomplate = false;
-		Time.timeScale = 1;
 		clear.SendMessage("OnTriggerEnter", new Collider());
 		Assert.IsFalse(missionlclear.isgamecomplate);
 		failed.SetActive(false);
